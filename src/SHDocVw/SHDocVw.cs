@@ -49,4 +49,14 @@ namespace SHDocVw
     {
         string Name { [MethodImpl(MethodImplOptions.InternalCall), DispId(0)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
+
+    [ComImport, TypeIdentifier, Guid("EAB22AC1-30C1-11CF-A7EB-0000C05BAE0B")]
+    public interface IWebBrowser
+    {
+    }
+
+    [ComImport, Guid("D30C1661-CDAF-11D0-8A3E-00C04FC9E26E"), CoClass(typeof(InternetExplorerClass))]
+    public interface InternetExplorer : IWebBrowser2
+    {
+    }
 }
