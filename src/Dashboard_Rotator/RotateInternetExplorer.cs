@@ -23,12 +23,13 @@ namespace Dashboard_Rotator
 
         public void start()
         {
-            // setup() clears IsReady when the registry step fails. The rotation then still goes
-            // ahead, after first asking the form to stop.
+            // setup() clears IsReady when the registry step fails. The form is then told to stop
+            // and no rotation starts.
             if (!IsReady)
             {
                 stop();
                 stopUI();
+                return;
             }
             try
             {
@@ -137,11 +138,13 @@ namespace Dashboard_Rotator
                     RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BFCACHE", false);
                     if (rk == null || rk.GetValue(appName) == null)
                     {
+                        rk?.Close();
                         // CreateSubKey on HKLM needs administrator rights. Without them it throws
                         // and the catch clears IsReady.
                         rk = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BFCACHE");
                         rk.SetValue(@"iexplore.exe", 0, RegistryValueKind.DWord);
                     }
+                    rk?.Close();
                 }
                 //32bit
                 else
@@ -151,9 +154,11 @@ namespace Dashboard_Rotator
                     RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BFCACHE", false);
                     if (rk == null || rk.GetValue(appName) == null)
                     {
+                        rk?.Close();
                         rk = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BFCACHE");
                         rk.SetValue(@"iexplore.exe", 0, RegistryValueKind.DWord);
                     }
+                    rk?.Close();
                 }
             }
             catch (Exception e)

@@ -148,5 +148,21 @@ namespace Dashboard_Rotator.Tests
             using (var written = Registry.LocalMachine.OpenSubKey(key))
                 Assert.Equal(0, written.GetValue("iexplore.exe"));
         }
+
+        [Fact]
+        public void SetupError_StopsTheFormAndOpensNoBrowser()
+        {
+            File.WriteAllLines(urlFile, new[] { "http://a|0" });
+            using (var form = new frmRotator())
+            {
+                form.Show();
+                // As setup() leaves it when the registry value can't be written.
+                var rotator = new RotateInternetExplorer(form, new RotateConfig { urlList = Tools.urlList(1000) }) { IsReady = false };
+                var thread = new Thread(rotator.start) { IsBackground = true };
+                thread.Start();
+                Assert.True(WaitFor(() => !thread.IsAlive, 3));
+                Assert.Null(rotator.IE);
+            }
+        }
     }
 }
