@@ -51,7 +51,7 @@ namespace Dashboard_Rotator
                     int newInterval = (output.Length > 1) ? getIntervalTime(output[1], interval) : interval;
                     // Blank or whitespace-only lines are skipped. A URL is stored exactly as
                     // written before the '|'.
-                    if (line.Trim().ToString() != "") urlList.Add(new URLCycle { Url = output[0], interval = newInterval });
+                    if (line.Trim() != "") urlList.Add(new URLCycle { Url = output[0], interval = newInterval });
                 }
 
                 file.Close();
