@@ -142,7 +142,7 @@ namespace Dashboard_Rotator
                         // CreateSubKey on HKLM needs administrator rights. Without them it throws
                         // and the catch clears IsReady.
                         rk = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BFCACHE");
-                        rk.SetValue(@"iexplore.exe", 0, RegistryValueKind.DWord);
+                        rk.SetValue(appName, 0, RegistryValueKind.DWord);
                     }
                     rk?.Close();
                 }
@@ -156,7 +156,7 @@ namespace Dashboard_Rotator
                     {
                         rk?.Close();
                         rk = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BFCACHE");
-                        rk.SetValue(@"iexplore.exe", 0, RegistryValueKind.DWord);
+                        rk.SetValue(appName, 0, RegistryValueKind.DWord);
                     }
                     rk?.Close();
                 }
